@@ -1,0 +1,21 @@
+using System;
+
+namespace HMS.Entities
+{
+    public class Staff
+    {
+        public int StaffID { get; set; }
+        public string StaffName { get; set; }
+        public string MobileNumber { get; set; }
+        public string Email { get; set; }
+        public string Address { get; set; }
+        public int HospitalID { get; set; }
+        public int BranchID { get; set; }
+        public string RegistrationNum { get; set; }
+        public int RoleID { get; set; }
+        public string Time { get; set; }
+        public bool Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime CreatedOn { get; set; }
+    }
+}
