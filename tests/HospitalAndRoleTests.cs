@@ -1,0 +1,56 @@
+namespace HMS.Tests
+{
+    public class HospitalAndRoleTests
+    {
+        /// <summary>Fills in every field of Add New Hospital and clicks its button.</summary>
+        internal static string PostHospital(Browser browser, string registration, string name)
+        {
+            browser.Get("AddNewHospital.aspx");
+            return browser.Post(
+                (Browser.Content + "txtRegistration", registration), (Browser.Content + "txtHospitalName", name),
+                (Browser.Content + "txtMobileNo", "9876543210"), (Browser.Content + "txtPhoneNumber", "022-123456"),
+                (Browser.Content + "txtEmail", "info@city-care.example"), (Browser.Content + "txtFax", "022-654321"),
+                (Browser.Content + "txtEstablished", "1987"), (Browser.Content + "ddlCountry", "India"),
+                (Browser.Content + "ddlState", "Karnataka"), (Browser.Content + "ddlCity", "Bengaluru"),
+                (Browser.Content + "txtWebsite", "city-care.example"), (Browser.Content + "txtAddress", "1 MG Road"),
+                (Browser.Content + "btnAddNewHospital", "Add New Hospital"));
+        }
+
+        [Fact]
+        public void HospitalWithAllFieldsIsSaved()
+        {
+            string registration = Guid.NewGuid().ToString();
+
+            Assert.Contains("Hospital created successfully.", PostHospital(new Browser(), registration, "City Care"));
+
+            object[] row = Assert.Single(Browser.Rows("SELECT HospitalName, MobileNumber, PhoneNumber, Email, Fax, Established, Website, Address, CreatedBy FROM Hospital WHERE RegistrationID = @r", ("r", registration)));
+            Assert.Equal(new object[] { "City Care", "9876543210", "022-123456", "info@city-care.example", "022-654321", "1987", "city-care.example", "1 MG Road", "Admin" }, row);
+        }
+
+        [Fact]
+        public void HospitalWithoutNameIsRefusedByValidation()
+        {
+            string registration = Guid.NewGuid().ToString();
+
+            string html = PostHospital(new Browser(), registration, "");
+
+            Assert.DoesNotContain("Hospital created successfully.", html);
+            Assert.DoesNotContain("Hospital successfully not created", html);
+            Assert.Empty(Browser.Rows("SELECT 1 FROM Hospital WHERE RegistrationID = @r", ("r", registration)));
+        }
+
+        [Fact]
+        public void RoleIsSavedWithItsActiveBox()
+        {
+            string roleName = "Nurse " + Guid.NewGuid();
+            Browser browser = new Browser();
+            browser.Get("AddNewRole.aspx");
+
+            string html = browser.Post((Browser.Content + "txtRole", roleName), (Browser.Content + "chkActive", "on"), (Browser.Content + "btnAddNewRole", "Add New Role"));
+
+            Assert.Contains("Data Inserted Successfully", html);
+            object[] row = Assert.Single(Browser.Rows("SELECT Active, CreatedBy FROM Role WHERE RoleName = @n", ("n", roleName)));
+            Assert.Equal(new object[] { true, "Admin" }, row);
+        }
+    }
+}
