@@ -109,8 +109,8 @@ namespace HMS.WebUI
         }
         public void FillBranch()
         {
-            // Clears the city list, not the branch list, before rebinding branches.
-            ddlCity.Items.Clear();
+            // Clears the branch list before rebinding it with the chosen hospital's branches.
+            ddlBranch.Items.Clear();
             BranchBLL branchManager = new BranchBLL();
             ddlBranch.DataSource = branchManager.GetBranchesByHospitalID(int.Parse(ddlHospital.SelectedValue.ToString()));
             ddlBranch.DataTextField = "BranchName";

@@ -34,6 +34,14 @@ namespace HMS.Tests
             return Html = Read(client.PostAsync(page, new FormUrlEncodedContent(form)).Result);
         }
 
+        /// <summary>The value and text of each option of a content page's drop-down in the last page.</summary>
+        public List<(string Value, string Text)> Options(string dropDown)
+        {
+            string select = Regex.Match(Html, "<select name=\"" + Regex.Escape(Content + dropDown) + "\".*?</select>", RegexOptions.Singleline).Value;
+            return Regex.Matches(select, "<option[^>]*value=\"([^\"]*)\">([^<]*)</option>")
+                .Select(m => (WebUtility.HtmlDecode(m.Groups[1].Value), WebUtility.HtmlDecode(m.Groups[2].Value))).ToList();
+        }
+
         static string Read(HttpResponseMessage response)
         {
             string html = response.Content.ReadAsStringAsync().Result;
