@@ -61,8 +61,7 @@ namespace HMS.Tests
         {
             Browser browser = new Browser();
             string roleName = "Surgeon " + Guid.NewGuid();
-            browser.Get("AddNewRole.aspx");
-            browser.Post((Browser.Content + "txtRole", roleName), (Browser.Content + "chkActive", "on"), (Browser.Content + "btnAddNewRole", "Add New Role"));
+            HospitalAndRoleTests.PostRole(browser, roleName);
             string hospitalID = SavedHospital(browser, "City Care " + Guid.NewGuid());
             PostBranch(browser, hospitalID, "East Wing");
             browser.Get("AddNewStaff.aspx");

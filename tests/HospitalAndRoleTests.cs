@@ -16,6 +16,13 @@ namespace HMS.Tests
                 (Browser.Content + "btnAddNewHospital", "Add New Hospital"));
         }
 
+        /// <summary>Types a role name in Add New Role, ticks Active and clicks its button.</summary>
+        internal static string PostRole(Browser browser, string name)
+        {
+            browser.Get("AddNewRole.aspx");
+            return browser.Post((Browser.Content + "txtRole", name), (Browser.Content + "chkActive", "on"), (Browser.Content + "btnAddNewRole", "Add New Role"));
+        }
+
         [Fact]
         public void HospitalWithAllFieldsIsSaved()
         {
@@ -43,10 +50,8 @@ namespace HMS.Tests
         public void RoleIsSavedWithItsActiveBox()
         {
             string roleName = "Nurse " + Guid.NewGuid();
-            Browser browser = new Browser();
-            browser.Get("AddNewRole.aspx");
 
-            string html = browser.Post((Browser.Content + "txtRole", roleName), (Browser.Content + "chkActive", "on"), (Browser.Content + "btnAddNewRole", "Add New Role"));
+            string html = PostRole(new Browser(), roleName);
 
             Assert.Contains("Data Inserted Successfully", html);
             object[] row = Assert.Single(Browser.Rows("SELECT Active, CreatedBy FROM Role WHERE RoleName = @n", ("n", roleName)));
