@@ -76,3 +76,7 @@ CREATE TABLE IF NOT EXISTS StaffExperiences (
     CreatedBy text,
     CreatedOn timestamp
 );
+
+-- Saved names of uploaded images (files in src/Images); added to databases made before them too.
+ALTER TABLE Hospital ADD COLUMN IF NOT EXISTS Logo text;
+ALTER TABLE Branch ADD COLUMN IF NOT EXISTS Image text;

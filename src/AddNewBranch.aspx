@@ -55,6 +55,7 @@
             <td>
                 <asp:TextBox ID="txtEstablished" runat="server"></asp:TextBox>
                 <asp:RequiredFieldValidator ID="reqEstablished" runat="server" ControlToValidate="txtEstablished" ErrorMessage="Enter the year established" Text="*" ForeColor="Red"></asp:RequiredFieldValidator>
+                <asp:CompareValidator ID="cmpEstablished" runat="server" ControlToValidate="txtEstablished" Operator="DataTypeCheck" Type="Integer" ErrorMessage="Enter the year established as a number" Text="*" ForeColor="Red"></asp:CompareValidator>
             </td>
         </tr>
         <tr>

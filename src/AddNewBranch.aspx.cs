@@ -24,6 +24,12 @@ namespace HMS.WebUI
         {
             try
             {
+                // Nothing is saved unless every validator on the page passes; the validation
+                // summary then lists what to correct.
+                if (!this.Page.IsValid)
+                {
+                    return;
+                }
                 BranchBLL branchManager = new BranchBLL();
                 Branch branch = new Branch();
                 bool isSaved = false;
@@ -33,17 +39,17 @@ namespace HMS.WebUI
                 branch.Phone = txtPhonNumber.Text.Trim();
                 branch.Email = txtEmail.Text.Trim();
                 branch.Fax = txtFaxNumber.Text.Trim();
-                // Throws when the "---Select---" placeholder is chosen, because that item's value
-                // is its own text and is not a number.
+                // The hospital validator keeps the "---Select---" placeholder out, so the value is
+                // a hospital ID.
                 branch.HospitalID = Int32.Parse(ddlHospital.SelectedValue.ToString());
-                // The uploaded file name is only kept in strImg; the file itself is not saved
-                // here.
+                // A chosen image is saved in Images under a unique name, which the branch keeps.
                 if (fileImage.FileName != "" && fileImage.FileName != string.Empty)
                 {
-                    strImg = fileImage.FileName;
+                    strImg = Guid.NewGuid() + "_" + fileImage.FileName;
+                    fileImage.SaveAs(System.IO.Path.Combine(Server.MapPath("~/Images"), strImg));
                 }
-                // Convert.ToInt32 throws FormatException on non-numeric text; an empty box gives
-                // "" rather than null, so it throws too instead of yielding zero.
+                branch.Image = strImg;
+                // The year's validators let only a whole number through.
                 branch.Established = Convert.ToInt32(txtEstablished.Text.Trim());
                 branch.Website = txtWebsite.Text.Trim();
                 branch.Address = txtAddress.Text.Trim();

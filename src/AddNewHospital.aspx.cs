@@ -33,11 +33,13 @@ namespace HMS.WebUI
                     hospital.Fax = txtFax.Text.Trim();
 
                     // An empty FileName means no file was chosen; strImg then keeps its empty
-                    // default.
+                    // default. A chosen logo is saved in Images under a unique name.
                     if (fileLogo.FileName != "" && fileLogo.FileName != string.Empty)
                     {
-                        strImg = fileLogo.FileName;
+                        strImg = Guid.NewGuid() + "_" + fileLogo.FileName;
+                        fileLogo.SaveAs(System.IO.Path.Combine(Server.MapPath("~/Images"), strImg));
                     }
+                    hospital.Logo = strImg;
                     // Established is stored as text here, so any input is accepted without a
                     // numeric parse.
                     hospital.Established = txtEstablished.Text.Trim();

@@ -13,11 +13,14 @@ namespace HMS.WebUI
         {
         }
         /// <summary>
-        /// No IsValid check and no try block here, so this handler runs whatever the page
-        /// validators report.
+        /// Saves the role only when the page validators pass; there is no try block here.
         /// </summary>
         protected void btnAddNewRole_Click(object sender, EventArgs e)
         {
+                if (!this.Page.IsValid)
+                {
+                    return;
+                }
                 RoleBLL roleManager=new RoleBLL();
                 Role role=new Role();
                 bool isSaved = false;

@@ -26,6 +26,12 @@ namespace HMS.WebUI
         {
             try
             {
+                // Nothing is saved unless every validator on the page passes; the validation
+                // summary then lists what to correct.
+                if (!this.Page.IsValid)
+                {
+                    return;
+                }
                 StaffBLL staffManager = new StaffBLL();
                 Staff staff = new Staff();
                 bool isSaved = false;
@@ -35,7 +41,7 @@ namespace HMS.WebUI
                 staff.Email = txtEmail.Text.Trim();
                 staff.Address = txtAddress.Text.Trim();
                 staff.HospitalID = Int32.Parse(ddlHospital.SelectedValue.ToString());
-                // Throws if no branch is chosen, since the placeholder value is not a number.
+                // The validators keep the "---Select---" placeholders out, so these are IDs.
                 staff.BranchID = Int32.Parse(ddlBranch.SelectedValue.ToString());
                 staff.RegistrationNum = txtRegistrationNumber.Text.Trim();
                 staff.RoleID = Int32.Parse(ddlRole.SelectedValue.ToString());
@@ -51,11 +57,10 @@ namespace HMS.WebUI
                 int StaffID = staffManager.Add(staff);
                 if (StaffID > 0)
                 {
-                    InsertQualification(StaffID);
-                    // The success message shows regardless of whether these two inserts succeed,
-                    // since their results are not checked.
-                    InsertExperiences(StaffID);
-                    lblmsg.Text = "Data Inserted Successfully.";
+                    isSaved = InsertQualification(StaffID);
+                    // The success message shows only when both of these inserts succeed.
+                    isSaved = InsertExperiences(StaffID) && isSaved;
+                    lblmsg.Text = isSaved ? "Data Inserted Successfully." : "Data not inserted Successfully.";
                 }
                 else
                 {
@@ -65,7 +70,7 @@ namespace HMS.WebUI
             catch (Exception)
             { throw; }
         }
-        public void InsertQualification(int staffID)
+        public bool InsertQualification(int staffID)
         {
             StaffQualificationBLL staffQualificationManager = new StaffQualificationBLL();
             StaffQualification staffQualification = new StaffQualification();
@@ -79,8 +84,9 @@ namespace HMS.WebUI
             staffQualification.CreatedBy = "Admin";
             staffQualification.CreatedOn = System.DateTime.Now;
             isSaved = staffQualificationManager.AddQualification(staffQualification);
+            return isSaved;
         }
-        public void InsertExperiences(int staffID)
+        public bool InsertExperiences(int staffID)
         {
             StaffExperiencesBLL staffExperiencesManager = new StaffExperiencesBLL();
             StaffExperiences staffExperiences = new StaffExperiences();
@@ -97,6 +103,7 @@ namespace HMS.WebUI
             staffExperiences.CreatedBy = "Admin";
             staffExperiences.CreatedOn = System.DateTime.Now;
             isSaved = staffExperiencesManager.AddExperiences(staffExperiences);
+            return isSaved;
         }
         public void FillRole()
         {

@@ -10,15 +10,15 @@ namespace HMS.Tests
             return browser.Options("ddlHospital").Single(o => o.Text == name).Value;
         }
 
-        /// <summary>Fills in every field of Add New Branch for the hospital and clicks its button.</summary>
-        static string PostBranch(Browser browser, string hospitalID, string name)
+        /// <summary>Fills in every field of Add New Branch for the hospital, chooses an image and clicks its button.</summary>
+        static string PostBranch(Browser browser, string hospitalID, string name, string established = "2004")
         {
             browser.Get("AddNewBranch.aspx");
-            return browser.Post(
+            return browser.PostFile("fileImage", "east.jpg", "east wing photo",
                 (Browser.Content + "txtBranchRegistration", "BR-7"), (Browser.Content + "txtBranchName", name),
                 (Browser.Content + "txtMobileNo", "9123456780"), (Browser.Content + "txtPhonNumber", "080-222333"),
                 (Browser.Content + "txtEmail", "east@city-care.example"), (Browser.Content + "txtFaxNumber", "080-333222"),
-                (Browser.Content + "txtEstablished", "2004"), (Browser.Content + "ddlCountry", "India"),
+                (Browser.Content + "txtEstablished", established), (Browser.Content + "ddlCountry", "India"),
                 (Browser.Content + "ddlState", "Karnataka"), (Browser.Content + "ddlCity", "Bengaluru"),
                 (Browser.Content + "ddlHospital", hospitalID), (Browser.Content + "txtAddress", "4 Church Street"),
                 (Browser.Content + "txtWebsite", "east.city-care.example"), (Browser.Content + "chkActive", "on"),
@@ -36,8 +36,25 @@ namespace HMS.Tests
 
             Assert.Contains("Branch created successfully.", html);
             Assert.DoesNotContain(branchName, html);
-            object[] row = Assert.Single(Browser.Rows("SELECT HospitalID, Mobile, Email, Established, Address, Active FROM Branch WHERE BranchName = @n", ("n", branchName)));
-            Assert.Equal(new object[] { int.Parse(hospitalID), "9123456780", "east@city-care.example", 2004, "4 Church Street", true }, row);
+            object[] row = Assert.Single(Browser.Rows("SELECT HospitalID, Mobile, Email, Established, Address, Active, Image FROM Branch WHERE BranchName = @n", ("n", branchName)));
+            Assert.Equal(new object[] { int.Parse(hospitalID), "9123456780", "east@city-care.example", 2004, "4 Church Street", true }, row.SkipLast(1));
+            Assert.EndsWith("_east.jpg", (string)row[6]);
+            Assert.Equal("east wing photo", browser.Get("Images/" + row[6]));
+        }
+
+        [Fact]
+        public void PlaceholderChoicesAndNonNumericYearAreRefusedByValidation()
+        {
+            Browser browser = new Browser();
+            string hospitalID = SavedHospital(browser, "City Care " + Guid.NewGuid());
+            string branchName = "East Wing " + Guid.NewGuid();
+
+            Assert.DoesNotContain("Branch created successfully.", PostBranch(browser, "---Select---", branchName));
+            Assert.DoesNotContain("Branch created successfully.", PostBranch(browser, hospitalID, branchName, "nineteen"));
+            Assert.Empty(Browser.Rows("SELECT 1 FROM Branch WHERE BranchName = @n", ("n", branchName)));
+
+            browser.Get("AddNewStaff.aspx");
+            Assert.DoesNotContain("Data Inserted Successfully.", browser.Post((Browser.Content + "txtName", "Asha Rao"), (Browser.Content + "btnAddNewStaff", "Add New Staff")));
         }
 
         [Fact]

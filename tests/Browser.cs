@@ -25,13 +25,30 @@ namespace HMS.Tests
 
         public string Post(params (string Name, string Value)[] fields)
         {
+            return Html = Read(client.PostAsync(page, new FormUrlEncodedContent(Form(fields))).Result);
+        }
+
+        /// <summary>Posts as Post does, with a file chosen in a content page's upload box.</summary>
+        public string PostFile(string upload, string fileName, string text, params (string Name, string Value)[] fields)
+        {
+            MultipartFormDataContent content = new MultipartFormDataContent();
+            foreach (KeyValuePair<string, string> field in Form(fields))
+            {
+                content.Add(new StringContent(field.Value), field.Key);
+            }
+            content.Add(new StringContent(text), Content + upload, fileName);
+            return Html = Read(client.PostAsync(page, content).Result);
+        }
+
+        Dictionary<string, string> Form((string Name, string Value)[] fields)
+        {
             Dictionary<string, string> form = Regex.Matches(Html, "name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\"")
                 .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
             foreach ((string name, string value) in fields)
             {
                 form[name] = value;
             }
-            return Html = Read(client.PostAsync(page, new FormUrlEncodedContent(form)).Result);
+            return form;
         }
 
         /// <summary>The value and text of each option of a content page's drop-down in the last page.</summary>

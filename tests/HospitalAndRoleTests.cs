@@ -2,11 +2,11 @@ namespace HMS.Tests
 {
     public class HospitalAndRoleTests
     {
-        /// <summary>Fills in every field of Add New Hospital and clicks its button.</summary>
+        /// <summary>Fills in every field of Add New Hospital, chooses a logo and clicks its button.</summary>
         internal static string PostHospital(Browser browser, string registration, string name)
         {
             browser.Get("AddNewHospital.aspx");
-            return browser.Post(
+            return browser.PostFile("fileLogo", "logo.png", "city care logo",
                 (Browser.Content + "txtRegistration", registration), (Browser.Content + "txtHospitalName", name),
                 (Browser.Content + "txtMobileNo", "9876543210"), (Browser.Content + "txtPhoneNumber", "022-123456"),
                 (Browser.Content + "txtEmail", "info@city-care.example"), (Browser.Content + "txtFax", "022-654321"),
@@ -27,11 +27,14 @@ namespace HMS.Tests
         public void HospitalWithAllFieldsIsSaved()
         {
             string registration = Guid.NewGuid().ToString();
+            Browser browser = new Browser();
 
-            Assert.Contains("Hospital created successfully.", PostHospital(new Browser(), registration, "City Care"));
+            Assert.Contains("Hospital created successfully.", PostHospital(browser, registration, "City Care"));
 
-            object[] row = Assert.Single(Browser.Rows("SELECT HospitalName, MobileNumber, PhoneNumber, Email, Fax, Established, Website, Address, CreatedBy FROM Hospital WHERE RegistrationID = @r", ("r", registration)));
-            Assert.Equal(new object[] { "City Care", "9876543210", "022-123456", "info@city-care.example", "022-654321", "1987", "city-care.example", "1 MG Road", "Admin" }, row);
+            object[] row = Assert.Single(Browser.Rows("SELECT HospitalName, MobileNumber, PhoneNumber, Email, Fax, Established, Website, Address, CreatedBy, Logo FROM Hospital WHERE RegistrationID = @r", ("r", registration)));
+            Assert.Equal(new object[] { "City Care", "9876543210", "022-123456", "info@city-care.example", "022-654321", "1987", "city-care.example", "1 MG Road", "Admin" }, row.SkipLast(1));
+            Assert.EndsWith("_logo.png", (string)row[9]);
+            Assert.Equal("city care logo", browser.Get("Images/" + row[9]));
         }
 
         [Fact]

@@ -13,8 +13,8 @@ namespace HMS.BLL
         public bool AddnewBranch(Branch branch)
         {
             using (NpgsqlConnection con = new NpgsqlConnection(connectionString))
-            using (NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO Branch (HospitalID, RegistrationID, BranchName, Mobile, Phone, Email, Fax, Established, Website, Address, Active, CreatedBy, CreatedOn) " +
-                "VALUES (@HospitalID, @RegistrationID, @BranchName, @Mobile, @Phone, @Email, @Fax, @Established, @Website, @Address, @Active, @CreatedBy, @CreatedOn)", con))
+            using (NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO Branch (HospitalID, RegistrationID, BranchName, Mobile, Phone, Email, Fax, Image, Established, Website, Address, Active, CreatedBy, CreatedOn) " +
+                "VALUES (@HospitalID, @RegistrationID, @BranchName, @Mobile, @Phone, @Email, @Fax, @Image, @Established, @Website, @Address, @Active, @CreatedBy, @CreatedOn)", con))
             {
                 cmd.Parameters.AddWithValue("HospitalID", branch.HospitalID);
                 cmd.Parameters.AddWithValue("RegistrationID", branch.RegistrationID);
@@ -23,6 +23,7 @@ namespace HMS.BLL
                 cmd.Parameters.AddWithValue("Phone", branch.Phone);
                 cmd.Parameters.AddWithValue("Email", branch.Email);
                 cmd.Parameters.AddWithValue("Fax", branch.Fax);
+                cmd.Parameters.AddWithValue("Image", branch.Image);
                 cmd.Parameters.AddWithValue("Established", branch.Established);
                 cmd.Parameters.AddWithValue("Website", branch.Website);
                 cmd.Parameters.AddWithValue("Address", branch.Address);

@@ -13,8 +13,8 @@ namespace HMS.BLL
         public bool Add(Hospital hospital)
         {
             using (NpgsqlConnection con = new NpgsqlConnection(connectionString))
-            using (NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO Hospital (RegistrationID, HospitalName, MobileNumber, PhoneNumber, Email, Fax, Established, Website, Address, CreatedBy, CreatedOn) " +
-                "VALUES (@RegistrationID, @HospitalName, @MobileNumber, @PhoneNumber, @Email, @Fax, @Established, @Website, @Address, @CreatedBy, @CreatedOn)", con))
+            using (NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO Hospital (RegistrationID, HospitalName, MobileNumber, PhoneNumber, Email, Fax, Logo, Established, Website, Address, CreatedBy, CreatedOn) " +
+                "VALUES (@RegistrationID, @HospitalName, @MobileNumber, @PhoneNumber, @Email, @Fax, @Logo, @Established, @Website, @Address, @CreatedBy, @CreatedOn)", con))
             {
                 cmd.Parameters.AddWithValue("RegistrationID", hospital.RegistrationID);
                 cmd.Parameters.AddWithValue("HospitalName", hospital.HospitalName);
@@ -22,6 +22,7 @@ namespace HMS.BLL
                 cmd.Parameters.AddWithValue("PhoneNumber", hospital.PhoneNumber);
                 cmd.Parameters.AddWithValue("Email", hospital.Email);
                 cmd.Parameters.AddWithValue("Fax", hospital.Fax);
+                cmd.Parameters.AddWithValue("Logo", hospital.Logo);
                 cmd.Parameters.AddWithValue("Established", hospital.Established);
                 cmd.Parameters.AddWithValue("Website", hospital.Website);
                 cmd.Parameters.AddWithValue("Address", hospital.Address);

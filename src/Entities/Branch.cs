@@ -12,6 +12,7 @@ namespace HMS.Entities
         public string Phone { get; set; }
         public string Email { get; set; }
         public string Fax { get; set; }
+        public string Image { get; set; }
         public int Established { get; set; }
         public string Website { get; set; }
         public string Address { get; set; }

@@ -11,6 +11,7 @@ namespace HMS.Entities
         public string PhoneNumber { get; set; }
         public string Email { get; set; }
         public string Fax { get; set; }
+        public string Logo { get; set; }
         public string Established { get; set; }
         public string Website { get; set; }
         public string Address { get; set; }
