@@ -41,7 +41,7 @@ namespace HMS.WebUI
                 branch.Fax = txtFaxNumber.Text.Trim();
                 // The hospital validator keeps the "---Select---" placeholder out, so the value is
                 // a hospital ID.
-                branch.HospitalID = Int32.Parse(ddlHospital.SelectedValue.ToString());
+                branch.HospitalID = Int32.Parse(ddlHospital.SelectedValue);
                 // A chosen image is saved in Images under a unique name, which the branch keeps.
                 if (fileImage.FileName != "" && fileImage.FileName != string.Empty)
                 {

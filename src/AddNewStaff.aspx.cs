@@ -40,11 +40,11 @@ namespace HMS.WebUI
                 staff.MobileNumber = txtMobile.Text.Trim();
                 staff.Email = txtEmail.Text.Trim();
                 staff.Address = txtAddress.Text.Trim();
-                staff.HospitalID = Int32.Parse(ddlHospital.SelectedValue.ToString());
+                staff.HospitalID = Int32.Parse(ddlHospital.SelectedValue);
                 // The validators keep the "---Select---" placeholders out, so these are IDs.
-                staff.BranchID = Int32.Parse(ddlBranch.SelectedValue.ToString());
+                staff.BranchID = Int32.Parse(ddlBranch.SelectedValue);
                 staff.RegistrationNum = txtRegistrationNumber.Text.Trim();
-                staff.RoleID = Int32.Parse(ddlRole.SelectedValue.ToString());
+                staff.RoleID = Int32.Parse(ddlRole.SelectedValue);
                 // Start and end times are joined with a comma, e.g. "09:00" and "17:00" become
                 // "09:00,17:00"; a comma inside either value would make the pair ambiguous.
                 staff.Time = txtTimeFrom.Text.Trim()+","+ txtTimeTO.Text.Trim();
@@ -119,7 +119,7 @@ namespace HMS.WebUI
             // Clears the branch list before rebinding it with the chosen hospital's branches.
             ddlBranch.Items.Clear();
             BranchBLL branchManager = new BranchBLL();
-            ddlBranch.DataSource = branchManager.GetBranchesByHospitalID(int.Parse(ddlHospital.SelectedValue.ToString()));
+            ddlBranch.DataSource = branchManager.GetBranchesByHospitalID(int.Parse(ddlHospital.SelectedValue));
             ddlBranch.DataTextField = "BranchName";
             ddlBranch.DataValueField = "BranchID";
             ddlBranch.DataBind();
