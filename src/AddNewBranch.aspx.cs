@@ -43,7 +43,7 @@ namespace HMS.WebUI
                 // a hospital ID.
                 branch.HospitalID = Int32.Parse(ddlHospital.SelectedValue);
                 // A chosen image is saved in Images under a unique name, which the branch keeps.
-                if (fileImage.FileName != "" && fileImage.FileName != string.Empty)
+                if (fileImage.FileName != string.Empty)
                 {
                     strImg = Guid.NewGuid() + "_" + fileImage.FileName;
                     fileImage.SaveAs(System.IO.Path.Combine(Server.MapPath("~/Images"), strImg));

@@ -34,7 +34,7 @@ namespace HMS.WebUI
 
                     // An empty FileName means no file was chosen; strImg then keeps its empty
                     // default. A chosen logo is saved in Images under a unique name.
-                    if (fileLogo.FileName != "" && fileLogo.FileName != string.Empty)
+                    if (fileLogo.FileName != string.Empty)
                     {
                         strImg = Guid.NewGuid() + "_" + fileLogo.FileName;
                         fileLogo.SaveAs(System.IO.Path.Combine(Server.MapPath("~/Images"), strImg));
