@@ -58,7 +58,7 @@ namespace HMS.WebUI
                 branch.CreatedOn = System.DateTime.Now;
 
                 isSaved = branchManager.AddnewBranch(branch);
-                if (isSaved != false)
+                if (isSaved)
                 {
                     lblMmsg.Text = "Branch created successfully.";
                     lblMmsg.Attributes["style"] = "color:green;";

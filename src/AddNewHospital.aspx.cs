@@ -49,7 +49,7 @@ namespace HMS.WebUI
                     hospital.CreatedOn = System.DateTime.Now;
 
                     isSaved = hospitalManager.Add(hospital);
-                    if (isSaved != false)
+                    if (isSaved)
                     {
                         lblMmsg.Text = "Hospital created successfully.";
                         lblMmsg.Attributes["style"] = "color:green;";
